@@ -1,0 +1,6 @@
+namespace Dazzle
+{
+    public static class Config
+    {
+    }
+}
