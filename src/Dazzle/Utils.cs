@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml;
 
 namespace Dazzle
@@ -11,6 +14,17 @@ namespace Dazzle
         public static string ExpandEnvironmentVariables(string text)
         {
             return Environment.ExpandEnvironmentVariables(text);
+        }
+
+        /// <summary>
+        /// Splits a command line at white space; a double-quoted part stays whole, without its quotes.
+        /// </summary>
+        public static List<string> Tokenize(string commandLine)
+        {
+            return Regex.Matches(commandLine, "\"([^\"]*)\"|[^\\s\"]+")
+                .Cast<Match>()
+                .Select(m => m.Groups[1].Success ? m.Groups[1].Value : m.Value)
+                .ToList();
         }
 
         /// <summary>
