@@ -47,7 +47,7 @@ namespace Dazzle
             if (pending != null)
             {
                 foreach (var evtArgs in pending.RaisedEvents)
-                    PropertyChanged(this, new PropertyChangedEventArgs(evtArgs));
+                    PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(evtArgs));
                 pending.Dispose();
                 pending = null;
             }

@@ -67,6 +67,23 @@ namespace Dazzle.Tests
         }
 
         [Fact]
+        public void ASoleListenerMayUnsubscribeWhileABlockIsRaised()
+        {
+            var person = new Person();
+            System.ComponentModel.PropertyChangedEventHandler once = null;
+            once = (sender, e) =>
+            {
+                _raised.Add(e.PropertyName);
+                person.PropertyChanged -= once;
+            };
+            person.PropertyChanged += once;
+
+            person.Name = "Ada";
+
+            Assert.Equal(new[] { "Greeting" }, _raised);
+        }
+
+        [Fact]
         public void DbDumpChildListsTheListeners()
         {
             var person = new Person();

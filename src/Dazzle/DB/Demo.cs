@@ -40,6 +40,8 @@ namespace Dazzle.DB
                 return false;
 
             int place = rid.IndexOf("@@");
+            if (place == -1)
+                return false;
             // Compare only the tail from "@@" on, so any prefix before it is ignored.
             rid = rid.Substring(place);
             return recommended.Contains(rid);
