@@ -83,8 +83,7 @@ namespace Dazzle
                 {
                     if (key != null)
                     {
-                        var retVal = key.GetValue("FirstRunInstalledDate", null);
-                        return (string)retVal;
+                        return (string)key.GetValue("FirstRunInstalledDate", null);
                     }
                 }
                 return null;
@@ -103,7 +102,7 @@ namespace Dazzle
                 }
                 catch (Exception e)
                 {
-                    SentryCrashReportingHelper.SentryCrashReporting.AddBreadCrumb("Error occurred when trying to CreateSubKey - Software\\Obrotro\\Dazzle, Message - " + e.Message.ToString(), "SelfService", SentryCrashReportingHelper.SentryCrashReporting.BreadcrumbLevel.error);
+                    SentryCrashReportingHelper.SentryCrashReporting.AddBreadCrumb("Error occurred when trying to CreateSubKey - Software\\Obrotro\\Dazzle, Message - " + e.Message, "SelfService", SentryCrashReportingHelper.SentryCrashReporting.BreadcrumbLevel.error);
                     // Write failures are rethrown after the breadcrumb, so setting IsFirstRun can
                     // throw.
                     throw;

@@ -40,8 +40,7 @@ namespace Dazzle
             {
                 // The default relies on the process working directory, not the executable
                 // location, so the result changes with where the app was started from.
-                policyFile = Directory.GetCurrentDirectory();
-                policyFile = Path.Combine(policyFile, defaultPolicyFile);
+                policyFile = Path.Combine(Directory.GetCurrentDirectory(), defaultPolicyFile);
             }
 
             return policyFile;
