@@ -1,5 +1,3 @@
-#pragma warning disable CS8981
-
 namespace Settings
 {
     /// <summary>
